@@ -35,8 +35,8 @@ public class DamageManager : MonoBehaviour {
     }
 
 	public void ApplyDamage(int damage){
-        // Once health is negative, further hits play no sound and do not call Dead again.
-        if (hp < 0)
+        // Once health is zero or below, further hits play no sound and do not call Dead again.
+        if (hp <= 0)
         {
             return;
         }
@@ -98,15 +98,6 @@ public class DamageManager : MonoBehaviour {
             GetComponent<MyThirdPersonCharacter>().die();
         }else if(GetComponent<RCC_CarControllerV3 >() != null)
         {
-            switch (UseRotationOf)
-            {
-                case EffectRotations.Effect:
-                    Instantiate(Effect, transform.position, Effect.transform.rotation);
-                    break;
-                case EffectRotations.Self:
-                    Instantiate(Effect, transform.position, transform.rotation);
-                    break;
-            }
             gameObject.SetActive(false);
         }
 	}

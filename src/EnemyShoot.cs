@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class EnemyShoot : MonoBehaviour {
+	public void Die(){
+		Destroy (gameObject);
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class EnemyShootController : MonoBehaviour {
+	public void Die(){
+		Destroy (gameObject);
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class MyThirdPersonCharacter : MonoBehaviour {
+	public void die(){
+		Destroy (gameObject);
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class RobotBikeController : MonoBehaviour {
+	public void Die(){
+		Destroy (gameObject);
+	}
+}
