@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-public partial class Program {
+public class Program {
 	public static void Main(string[] args){
 		GameManager manager = new GameObject("GameManager").AddComponent<GameManager>();
 		manager.FailPanel = new("FailPanel");
